@@ -151,7 +151,7 @@ namespace QuickScanToolModels.Profile
             FolderDestination = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             AfterScanEvent = AfterScanEvent.SHOWINEXPLORER;
             // Letter is used instead of A4 only when IsMetric returns false.
-            OriginalSize = (IsMetric()  ? OriginalSize.A4 : OriginalSize.Letter);
+            OriginalSize = (IsMetric()  ? OriginalSize.A4 : OriginalSize.LETTER);
             SendingSize = SendingSize.AUTO;
             OriginalOrientation = OriginalOrientation.TOP_EDGE_LEFT;
             FeedMethod = FeedMethod.AUTO;

@@ -61,9 +61,7 @@ namespace QuickScanTool.ViewModels
         }
 
         /// <summary>
-        /// Falls back to "SUCCESS" for unmapped values, which differs from the text stored for
-        /// Validate.SUCCESS itself, so callers comparing the result against a literal see different
-        /// strings on the two paths.
+        /// Falls back to "SUCCESS" for unmapped values.
         /// </summary>
         public static string ToLocalizedString(this Validate value)
         {
@@ -222,7 +220,7 @@ namespace QuickScanTool.ViewModels
         /// are localized.
         /// </summary>
         private static Dictionary<Validate, string> validate = new Dictionary<Validate, string>() {
-            { Validate.SUCCESS, "SUCESS" },
+            { Validate.SUCCESS, "SUCCESS" },
             { Validate.FILENAMEMPTY, Resource.ERR_ENTER_FILENAME },
             { Validate.LOCATIONEMPTY, Resource.ERR_ENTER_LOCATION },
             { Validate.LOCATIONINVALID, Resource.ERR_INVALID_FOLDER },
