@@ -188,6 +188,7 @@ namespace QuickScanToolModels.Profile
                 && SpeedPriority == profile.SpeedPriority
                 && Quality == profile.Quality
                 && PDFA == profile.PDFA
+                && CompressionQuality == profile.CompressionQuality
                 && SaveLocalCopy == profile.SaveLocalCopy
                 && FolderDestination == profile.FolderDestination
                 && AfterScanEvent == profile.AfterScanEvent
@@ -204,9 +205,9 @@ namespace QuickScanToolModels.Profile
         }
         public override int GetHashCode()
         {
-            // This returns the reference-based hash, so two profiles that are Equal can have
-            // different hashes. Hash-based collections will not treat them as the same key.
-            return base.GetHashCode();
+            // Only fields that Equals compares exactly are hashed, since an UNKNOWN setting on the
+            // other profile matches any value.
+            return (FileName, FileFormat, FolderDestination, AfterScanEvent, Exposure).GetHashCode();
         }
 
         /// <summary>

@@ -30,12 +30,11 @@ namespace QuickScanToolModels.Profile
         }
 
         /// <summary>
-        /// Uses the reference-based hash, so two ranges that are Equal usually hash differently; as
-        /// a dictionary key or in a HashSet, an equal copy will not be found.
+        /// Hashes the fields that Equals compares, so equal ranges hash alike.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (Min, Max, Step, Value).GetHashCode();
         }
     }
 }
