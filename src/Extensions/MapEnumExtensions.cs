@@ -128,7 +128,7 @@ namespace QuickScanToolModels.Extensions
         /// </summary>
         static Dictionary<TWAIN.TColorSettings, JALROVIK.ColorSettings> colorSettings = new Dictionary<TWAIN.TColorSettings, JALROVIK.ColorSettings>()
         {
-            { TWAIN.TColorSettings.TWPT_RGB, QuickScanToolModels.Profile.ColorSettings.FULL_COLOR },
+            { TWAIN.TColorSettings.TWPT_RGB, JALROVIK.ColorSettings.FULL_COLOR },
             { TWAIN.TColorSettings.TWPT_GRAY, JALROVIK.ColorSettings.GRAYSCALE },
             { TWAIN.TColorSettings.TWPT_BW, JALROVIK.ColorSettings.MONOCHROME }
         };
@@ -137,11 +137,11 @@ namespace QuickScanToolModels.Extensions
         /// Only three of the profile qualities are mapped. PRINT_PHOTO, MAP, FOR_OCR,
         /// PRINTER_OUTPUT and UNKNOWN all convert back to TWIF_NONE.
         /// </summary>
-        static Dictionary<TWAIN.TImageQuality, QuickScanToolModels.Profile.ImageQuality> imageQualities = new Dictionary<TWAIN.TImageQuality, JALROVIK.ImageQuality>()
+        static Dictionary<TWAIN.TImageQuality, JALROVIK.ImageQuality> imageQualities = new Dictionary<TWAIN.TImageQuality, JALROVIK.ImageQuality>()
         {
-            { TWAIN.TImageQuality.TWIF_LOWPASS, QuickScanToolModels.Profile.ImageQuality.TEXT_AND_PHOTO },
-            { TWAIN.TImageQuality.TWIF_BANDPASS, QuickScanToolModels.Profile.ImageQuality.TEXT },
-            { TWAIN.TImageQuality.TWIF_HIGHPASS, QuickScanToolModels.Profile.ImageQuality.PHOTO }
+            { TWAIN.TImageQuality.TWIF_LOWPASS, JALROVIK.ImageQuality.TEXT_AND_PHOTO },
+            { TWAIN.TImageQuality.TWIF_BANDPASS, JALROVIK.ImageQuality.TEXT },
+            { TWAIN.TImageQuality.TWIF_HIGHPASS, JALROVIK.ImageQuality.PHOTO }
         };
 
         /// <summary>
