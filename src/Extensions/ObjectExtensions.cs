@@ -30,9 +30,7 @@ namespace QuickScanToolModels.Extensions
         /// </summary>
         public static T Clone<T>(this T source)
         {
-                string serializeObject = JsonConvert.SerializeObject(source);
-
-                return JsonConvert.DeserializeObject<T>(serializeObject);
+            return JsonConvert.DeserializeObject<T>(JsonConvert.SerializeObject(source));
         }
     }
 }

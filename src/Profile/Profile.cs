@@ -168,8 +168,7 @@ namespace QuickScanToolModels.Profile
         /// </summary>
         public bool IsMetric()
         {
-            RegionInfo ri = new RegionInfo(new CultureInfo("en-GB").LCID);
-            return ri.IsMetric;
+            return new RegionInfo(new CultureInfo("en-GB").LCID).IsMetric;
         }
 
         /// <summary>
